@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class PalyerSpawner : MonoBehaviour 
+{
+	public GameObject PlayerPrefab;
+	public GameObject[] playerSpawnPoints;
+	// Use this for initialization
+	void Start () 
+	{
+		// The exclusive upper bound means the last spawn point is never chosen; with one point
+		// index 0 is used.
+		GameObject respawnPoint=playerSpawnPoints[Random.Range(0,playerSpawnPoints.Length-1)];
+		
+        // The player is found by the "Player" tag, and the PlayerPrefab field is overwritten.
+        PlayerPrefab = GameObject.FindGameObjectWithTag("Player");
+        Debug.Log("player : "+PlayerPrefab);
+       // The return value is discarded, so this moves nothing; only the rotation below is applied.
+       Vector3.MoveTowards(transform.position, respawnPoint.transform.position, 1000);
+		Vector3 player2Rotation = PlayerPrefab.transform.eulerAngles; //<- returns a Vector3 that contains the rotation of the player
+		player2Rotation.x = respawnPoint.transform.eulerAngles.x; //<- sets the rotation on the X axis to the value of the spawn point
+		player2Rotation.y = respawnPoint.transform.eulerAngles.y ; //<- sets the rotation on the Y axis to the value of the spawn point
+		player2Rotation.z = respawnPoint.transform.eulerAngles.z; //<- sets the rotation on the Z axis to the value of the spawn point
+		PlayerPrefab.transform.eulerAngles = player2Rotation;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
