@@ -1,0 +1,4 @@
+/// <summary>
+/// The interstitial ad networks.
+/// </summary>
+public enum NetworkType { StartApp, ChartBoost, FacebookAds, UnityAds, Airpush }
