@@ -31,29 +31,27 @@ public class GameManager : MonoBehaviour {
 		enm=(enemies)Random.Range(0,4);
 		if(enm==enemies.salesMan)
 		{
-			// The upper bound Length-1 is exclusive too, so the last entry of each array is never
-			// chosen; an array of one gives index 0.
-			Enemy=salesMan[Random.Range(0,salesMan.Length-1)];
+			Enemy=salesMan[Random.Range(0,salesMan.Length)];
 		}
 		if(enm==enemies.bussinesMan)
 		{
-			Enemy=bussinesMan[Random.Range(0,bussinesMan.Length-1)];
+			Enemy=bussinesMan[Random.Range(0,bussinesMan.Length)];
 		}
 		if(enm==enemies.bussinessManfemale)
 		{
-			Enemy=bussinessManfemale[Random.Range(0,bussinessManfemale.Length-1)];
+			Enemy=bussinessManfemale[Random.Range(0,bussinessManfemale.Length)];
 		}
 		if(enm==enemies.cililian)
 		{
-			Enemy=cililian[Random.Range(0,cililian.Length-1)];
+			Enemy=cililian[Random.Range(0,cililian.Length)];
 		}
 		if(enm==enemies.prissioner)
 		{
-			Enemy=prissioner[Random.Range(0,prissioner.Length-1)];
+			Enemy=prissioner[Random.Range(0,prissioner.Length)];
 		}
 		if(enm==enemies.civilainFemales)
 		{
-			Enemy=civilainFemales[Random.Range(0,civilainFemales.Length-1)];
+			Enemy=civilainFemales[Random.Range(0,civilainFemales.Length)];
 		}
 
 		for(int i=0;i<AllCivilians.Length;i++)
@@ -62,11 +60,11 @@ public class GameManager : MonoBehaviour {
 			// The spawned clone is matched to the chosen target by its "(Clone)" name suffix.
 			if(npc.name==Enemy.name+"(Clone)")
 			{
-				Enemy.gameObject.tag="Enemy";
+				npc.gameObject.tag="Enemy";
 				// From level 6 onward the chosen target gets 15 more hp.
 				if(PlayerPrefs.GetInt("Level")>5)
 				{
-					Enemy.GetComponent<Status>().hp=Enemy.GetComponent<Status>().hp+15;
+					npc.GetComponent<Status>().hp=npc.GetComponent<Status>().hp+15;
 				}
 			}
 			else

@@ -13,6 +13,7 @@ public class LevelController : MonoBehaviour {
 	public GameObject enemy1;
 	public GameObject enemy2;
 	private int levelnumber;
+	private bool won;
 	public UnityEngine.UI.Text Objective;
     ads adObj;
 
@@ -268,5 +269,14 @@ public class LevelController : MonoBehaviour {
                 }
                 break;
 	}
+        // The first frame the complete panel shows, "Level" moves on to the next level and "Lock"
+        // is raised to it, for Next, Replay and the level select.
+        if (completePanel.activeSelf && !won)
+        {
+            won = true;
+            int next = System.Math.Min(levelnumber + 1, 13);
+            PlayerPrefs.SetInt("Level", next);
+            PlayerPrefs.SetInt("Lock", System.Math.Max(PlayerPrefs.GetInt("Lock"), next));
+        }
 	}
 }

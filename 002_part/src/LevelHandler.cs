@@ -19,9 +19,7 @@ public class LevelHandler : MonoBehaviour {
 			Levels[i].SetActive(true);
 			Locks[i].SetActive(false);
 		}
-		// The loop stops at Locks.Length-1, so the last entry is never set here and keeps its
-		// scene state.
-		for(int i=levelNumber+1;i<Locks.Length-1;i++)
+		for(int i=levelNumber+1;i<Locks.Length;i++)
 		{
 		    Levels[i].SetActive(false);
 			Locks[i].SetActive(true);

@@ -147,7 +147,7 @@ public class LoadsAds : MonoBehaviour
 	}
 	public void LoadUnityAd()
 	{
-			
+		N_UnityAds.Instance().LoadAds();
 	}
 
 	public void ShowUnityAd()

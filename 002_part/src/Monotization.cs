@@ -53,9 +53,7 @@ public class Monotization : MonoBehaviour {
                 GameObject.Find("FPSCamera").SendMessage("ShowFaceBook");
                 break;
             case "showAir":
-                // SendMessage matches method names exactly, so "showAirpush" reaches only a method
-                // spelled that way.
-                GameObject.Find("FPSCamera").SendMessage("showAirpush");
+                GameObject.Find("FPSCamera").SendMessage("ShowAirpush");
                 break;
             case "showChart":
                 GameObject.Find("FPSCamera").SendMessage("ShowChartBoost");

@@ -7,15 +7,12 @@ public class PalyerSpawner : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		// The exclusive upper bound means the last spawn point is never chosen; with one point
-		// index 0 is used.
-		GameObject respawnPoint=playerSpawnPoints[Random.Range(0,playerSpawnPoints.Length-1)];
+		GameObject respawnPoint=playerSpawnPoints[Random.Range(0,playerSpawnPoints.Length)];
 		
         // The player is found by the "Player" tag, and the PlayerPrefab field is overwritten.
         PlayerPrefab = GameObject.FindGameObjectWithTag("Player");
         Debug.Log("player : "+PlayerPrefab);
-       // The return value is discarded, so this moves nothing; only the rotation below is applied.
-       Vector3.MoveTowards(transform.position, respawnPoint.transform.position, 1000);
+       PlayerPrefab.transform.position = Vector3.MoveTowards(transform.position, respawnPoint.transform.position, 1000);
 		Vector3 player2Rotation = PlayerPrefab.transform.eulerAngles; //<- returns a Vector3 that contains the rotation of the player
 		player2Rotation.x = respawnPoint.transform.eulerAngles.x; //<- sets the rotation on the X axis to the value of the spawn point
 		player2Rotation.y = respawnPoint.transform.eulerAngles.y ; //<- sets the rotation on the Y axis to the value of the spawn point
