@@ -11,14 +11,14 @@ public class Level3aI : MonoBehaviour {
 	public Animator anim;
 	public UnityEngine.AI.NavMeshAgent agent;
 
-	Vector3 mytransform;
+	Vector3 startPosition;
     float time=5f;
 	public GameObject failPanel;
     // Use this for initialization
 	void Start () 
 	{
 		// The start position is the escape point checked for failure below.
-		mytransform=transform.position;
+		startPosition=transform.position;
 		agent=gameObject.GetComponent<UnityEngine.AI.NavMeshAgent>();
 		anim=gameObject.GetComponent<Animator>();
 		anim.SetBool("walk",true);
@@ -55,14 +55,14 @@ public class Level3aI : MonoBehaviour {
         if(time<0 && Vector3.Distance(NewTarget.transform.position,transform.position) < 3f)
         {
             Debug.Log("running");
-            agent.destination = mytransform;
+            agent.destination = startPosition;
             anim.SetBool("idel", false);
             anim.SetBool("walk", false);
             anim.SetBool("run", true);
             agent.speed = 1.5f;
         }
         // Failing needs both the timer at or below zero and the NPC within 2 units of its start.
-        if (Vector3.Distance(mytransform, transform.position) < 2f && time <= 0f)
+        if (Vector3.Distance(startPosition, transform.position) < 2f && time <= 0f)
         { 
                 Debug.Log("fail");
                 failPanel.SetActive(true);
@@ -74,7 +74,7 @@ public class Level3aI : MonoBehaviour {
         // If the partner no longer exists, this NPC runs home at once.
         if (!target)
         {
-            agent.destination = mytransform;
+            agent.destination = startPosition;
             anim.SetBool("walk", false);
             anim.SetBool("run", true);
             agent.speed = 1.5f;

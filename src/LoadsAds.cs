@@ -50,13 +50,13 @@ public class LoadsAds : MonoBehaviour
 	public void printQueuePeek()
 	{
 		ShowBanner();
-		string a = string.Empty;
+		string order = string.Empty;
 		// Enumerates the queue without dequeuing, so the order is left unchanged.
 		foreach (NetworkType item in _NetWorks)
 		{
-			a = a+"\n"+ item.ToString();
+			order = order+"\n"+ item.ToString();
 		}
-		Show(a);
+		Show(order);
 		
 		Show("N_Airpush avaiable : "+N_Airpush.Instance().IsAviableIntersitial());
 		Show("N_StartApp avaiable : "+N_StartApp.Instance().IsAviableIntersitial());

@@ -26,9 +26,9 @@ public class Monotization : MonoBehaviour {
           GameObject.Find("FPSCamera").SendMessage("ShowAd");
     }
 
-    public void LoadAdButtons(string any)
+    public void LoadAdButtons(string button)
     {
-        switch(any)
+        switch(button)
         {
             case "loadFb":
                 GameObject.Find("FPSCamera").SendMessage("LoadFaceBook");
@@ -45,9 +45,9 @@ public class Monotization : MonoBehaviour {
             
         }
     }
-    public void ShowAdButton(string any)
+    public void ShowAdButton(string button)
     {
-        switch (any)
+        switch (button)
         {
             case "showFb":
                 GameObject.Find("FPSCamera").SendMessage("ShowFaceBook");

@@ -13,11 +13,11 @@ public class PalyerSpawner : MonoBehaviour
         PlayerPrefab = GameObject.FindGameObjectWithTag("Player");
         Debug.Log("player : "+PlayerPrefab);
        PlayerPrefab.transform.position = Vector3.MoveTowards(transform.position, respawnPoint.transform.position, 1000);
-		Vector3 player2Rotation = PlayerPrefab.transform.eulerAngles; //<- returns a Vector3 that contains the rotation of the player
-		player2Rotation.x = respawnPoint.transform.eulerAngles.x; //<- sets the rotation on the X axis to the value of the spawn point
-		player2Rotation.y = respawnPoint.transform.eulerAngles.y ; //<- sets the rotation on the Y axis to the value of the spawn point
-		player2Rotation.z = respawnPoint.transform.eulerAngles.z; //<- sets the rotation on the Z axis to the value of the spawn point
-		PlayerPrefab.transform.eulerAngles = player2Rotation;
+		Vector3 playerRotation = PlayerPrefab.transform.eulerAngles; //<- returns a Vector3 that contains the rotation of the player
+		playerRotation.x = respawnPoint.transform.eulerAngles.x; //<- sets the rotation on the X axis to the value of the spawn point
+		playerRotation.y = respawnPoint.transform.eulerAngles.y ; //<- sets the rotation on the Y axis to the value of the spawn point
+		playerRotation.z = respawnPoint.transform.eulerAngles.z; //<- sets the rotation on the Z axis to the value of the spawn point
+		PlayerPrefab.transform.eulerAngles = playerRotation;
 	}
 	
 	// Update is called once per frame
