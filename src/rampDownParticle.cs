@@ -25,14 +25,14 @@ public class rampDownParticle : MonoBehaviour {
         // seconds.
         if (!(this.delayTime + this.delayPlusTime <= 0)) {
             this.delayTime -= Time.deltaTime;
-        };
+        }
         if (!(this.delayTime + this.delayPlusTime > 0)) {
             this.rampDownTime -= Time.deltaTime;
             // Holds rampDownTime at zero once finished.
             if (!(this.rampDownTime >= 0)) {
                 this.rampDownTime = 0;
-            };
-        };
+            }
+        }
     }
 
     public virtual void Main() {
